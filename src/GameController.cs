@@ -56,8 +56,7 @@ public class GameController : MonoBehaviour
 
     private GameObject GetRandomElement()
     {
-        int num = Random.Range(0, _objs.Length);
-        return _objs[num];
+        return _objs[Random.Range(0, _objs.Length)];
     }
 
     private void InstantiateObject(GameObject obj, Vector2 position)
