@@ -17,11 +17,11 @@ public class Line : MonoBehaviour
     {
         if(_gc.IsGameOver)
             Destroy(gameObject);
-        float speed = _speed * Input.GetAxisRaw("Horizontal") * Time.deltaTime;
-        float delta = transform.position.x + speed;
+        float step = _speed * Input.GetAxisRaw("Horizontal") * Time.deltaTime;
+        float nextX = transform.position.x + step;
         // A step that would reach or pass ±8 is skipped entirely, so the paddle stops short of the
         // edge.
-        if(delta > -8 && delta < 8)
-            transform.position += new Vector3(speed, 0, 0);
+        if(nextX > -8 && nextX < 8)
+            transform.position += new Vector3(step, 0, 0);
     }
 }
